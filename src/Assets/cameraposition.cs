@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class cameraposition : MonoBehaviour
+{
+    public Transform player;
+    public Vector3 offset;
+
+    // Update is called once per frame
+    void Update()
+    {
+        transform.position = player.position + offset;
+    }
+}
