@@ -6,8 +6,8 @@ public class clear : MonoBehaviour
 {
     public Text scoretext;
     public int num;
-    private float flag = 1f;
-    private float ctr;
+    private float interval = 1f;
+    private float timer;
     public Text scr;
     public Text hsc;
     public GameObject stopgame;
@@ -19,12 +19,12 @@ public class clear : MonoBehaviour
         scoretext.text = num.ToString("0");
         if (!FindObjectOfType<manager>().ended)
         {
-            if (ctr >= flag)
+            if (timer >= interval)
             {
                 num = num + 1;
-                ctr = 0;
+                timer = 0;
             }
-            ctr += Time.deltaTime;
+            timer += Time.deltaTime;
         }
     }
     public void endnow()
