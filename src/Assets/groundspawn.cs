@@ -3,29 +3,29 @@ using UnityEngine;
 public class groundspawn : MonoBehaviour
 {
     public GameObject alas;
-    private float curr;
-    private float now = 1f;
+    private float timer;
+    private float interval = 1f;
     public Vector3 offset;
     void Start()
     {
-        GameObject temporary = Instantiate(alas);
-        temporary.transform.position = transform.position+offset;
-        Destroy(temporary, 10000f);
+        GameObject ground = Instantiate(alas);
+        ground.transform.position = transform.position+offset;
+        Destroy(ground, 10000f);
     }
     
     void Update()
     {
         if (!FindObjectOfType<manager>().ended)
         {
-            if (curr > now)
+            if (timer > interval)
             {
                 offset.z += 250f;
-                GameObject temporary = Instantiate(alas);
-                temporary.transform.position = transform.position + offset;
-                Destroy(temporary, 1000f);
-                curr = 0;
+                GameObject ground = Instantiate(alas);
+                ground.transform.position = transform.position + offset;
+                Destroy(ground, 1000f);
+                timer = 0;
             }
-            curr += Time.deltaTime;
+            timer += Time.deltaTime;
         }
     }
 }
