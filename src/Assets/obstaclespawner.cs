@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 public class obstaclespawner : MonoBehaviour
 {
     public GameObject[] obj;
-    private float spawn = 1f;
+    private float interval = 1f;
     private float timer;
     public Vector3 offset;
     void Start()
@@ -39,7 +39,7 @@ public class obstaclespawner : MonoBehaviour
     {
         if (!FindObjectOfType<manager>().ended)
         {
-            if (timer > spawn)
+            if (timer > interval)
             {
                 for(int i = 0; i < 8; i++)
                 {
